@@ -5,34 +5,6 @@ using System.Windows.Forms;
 namespace Agilent.B1500.GpibInterface.Operation
 {
     /// <summary>
-    /// An UI Interface to setup GPIB I/O input and output
-    /// </summary>
-    public interface IGpibIOSetupEditorUI : IItemizing, IMessaging
-    {
-        /// <summary>
-        /// Obtain an windows frame subject to place in the upper hierarchy to cast this user interface
-        /// </summary>
-        Control Control { get; }
-
-        /// <summary>
-        /// Event on change of value
-        /// </summary>
-        event EventHandler ValueChanged;
-
-        /// <summary>
-        /// check whether an instance is dummy or not
-        /// </summary>
-        /// <returns>true : it is dummy, false : valid</returns>
-        bool IsDummy();
-
-        /// <summary>
-        /// set operation instance into this user interface instance
-        /// </summary>
-        /// <param name="proxySuite">a set of proxy objects</param>
-        void SetProxy(GpibIOSetupProxySuite proxySuite);
-    }
-
-    /// <summary>
     /// A dummy instance of Gpib Parameter Editor User Interface
     /// </summary>
     public class DummyGpibIOSetupEditorUI : IGpibIOSetupEditorUI

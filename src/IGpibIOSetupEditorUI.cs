@@ -7,9 +7,6 @@ using Agilent.B1500.Nls ;
 using Agilent.B1500.GuiModels ;
 using Agilent.B1500.GuiModels.Composition ;
 using Agilent.B1500.DataModels ;
-using Agilent.B1500.Scripting.Operation.ContentEditor ;
-using Agilent.B1500.Scripting.Operation.LogicEditor ;
-using Agilent.B1500.Scripting.Operation.ModuleContentModels.Services ;
 using Agilent.B1500.GpibInterface.ServiceInterface ;
 using Agilent.B1500.GpibInterface.Operation ;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using Nls;
 using Agilent.B1500.DataModels;
 using Agilent.B1500.GuiModels;
 using Agilent.B1500.GuiModels.Composition;

@@ -1,7 +1,6 @@
 using System;
 using System.Resources;
 
-using Nls;
 using Agilent.B1500.DataModels;
 using Agilent.B1500.InterOpModels;
 using Agilent.B1500.Scripting.Operation;
