@@ -142,7 +142,7 @@ namespace Agilent.B1500.GpibInterface.Operation
 			{
 				if (writeterminator == null)
 				{
-					writeterminator = TerminatorProxy.Create(operation);
+					writeterminator = QueryTerminatorsProxy.Create(operation, true);
 				}
 				return writeterminator;
 			}
@@ -166,10 +166,7 @@ namespace Agilent.B1500.GpibInterface.Operation
 			{
 				if (readterminator == null)
 				{
-					// Built by the same TerminatorProxy.Create(operation) call as WriteTerminator,
-					// but cached in its own field, so the two properties return separate
-					// instances.
-					readterminator = TerminatorProxy.Create(operation);
+					readterminator = QueryTerminatorsProxy.Create(operation, false);
 				}
 				return readterminator;
 			}
