@@ -444,6 +444,8 @@ namespace Agilent.B1500.GpibInterface.Operation
 			this.terminatedField.SelectionStart = 0;
 			this.terminatedField.Size = new Size(120, 24);
 			this.terminatedField.TabIndex = 24;
+			this.terminatedField.Enter += new System.EventHandler(this.field_Enter);
+			this.terminatedField.Leave += new System.EventHandler(this.field_Leave);
 			// 
 			// actuallyReadField
 			// 
@@ -458,6 +460,8 @@ namespace Agilent.B1500.GpibInterface.Operation
 			this.actuallyReadField.SelectionStart = 0;
 			this.actuallyReadField.Size = new Size(120, 24);
 			this.actuallyReadField.TabIndex = 22;
+			this.actuallyReadField.Enter += new System.EventHandler(this.field_Enter);
+			this.actuallyReadField.Leave += new System.EventHandler(this.field_Leave);
 			// 
 			// readStringField
 			// 
@@ -472,6 +476,8 @@ namespace Agilent.B1500.GpibInterface.Operation
 			this.readStringField.SelectionStart = 0;
 			this.readStringField.Size = new Size(120, 24);
 			this.readStringField.TabIndex = 21;
+			this.readStringField.Enter += new System.EventHandler(this.field_Enter);
+			this.readStringField.Leave += new System.EventHandler(this.field_Leave);
 			// 
 			// readLengthField
 			// 
@@ -483,6 +489,8 @@ namespace Agilent.B1500.GpibInterface.Operation
 			this.readLengthField.ReadOnly = false;
 			this.readLengthField.Size = new Size(120, 24);
 			this.readLengthField.TabIndex = 23;
+			this.readLengthField.Enter += new System.EventHandler(this.field_Enter);
+			this.readLengthField.Leave += new System.EventHandler(this.field_Leave);
 			this.readLengthField.ToggledNumericKeyPadButton = false;
 			// 
 			// terminatedLabel
@@ -573,6 +581,8 @@ namespace Agilent.B1500.GpibInterface.Operation
 			this.timeoutField.ReadOnly = false;
 			this.timeoutField.Size = new Size(120, 24);
 			this.timeoutField.TabIndex = 3;
+			this.timeoutField.Enter += new System.EventHandler(this.field_Enter);
+			this.timeoutField.Leave += new System.EventHandler(this.field_Leave);
 			this.timeoutField.ToggledNumericKeyPadButton = false;
 			// 
 			// timeoutLabel
@@ -610,6 +620,8 @@ namespace Agilent.B1500.GpibInterface.Operation
 			this.readTerminatorField.SelectionStart = 0;
 			this.readTerminatorField.Size = new Size(120, 24);
 			this.readTerminatorField.TabIndex = 12;
+			this.readTerminatorField.Enter += new System.EventHandler(this.field_Enter);
+			this.readTerminatorField.Leave += new System.EventHandler(this.field_Leave);
 			this.Font = new Font("Tahoma", 9.75F);
 			this.Name = "QueryStringPane";
 			this.Size = new Size(640, 295);

@@ -419,6 +419,8 @@ namespace Agilent.B1500.GpibInterface.Operation
             this.readTerminatorField.SelectionStart = 0;
             this.readTerminatorField.Size = new Size(120, 0x17);
             this.readTerminatorField.TabIndex = 0x11;
+            this.readTerminatorField.Enter += new EventHandler(this.field_Enter);
+            this.readTerminatorField.Leave += new EventHandler(this.field_Leave);
             this.readTerminatorLabel.Font = new Font("Tahoma", 9.75f, FontStyle.Bold);
             this.readTerminatorLabel.ImeMode = ImeMode.NoControl;
             this.readTerminatorLabel.Location = new Point(0x114, 0x13);
@@ -548,6 +550,8 @@ namespace Agilent.B1500.GpibInterface.Operation
             this.timeoutField.ReadOnly = false;
             this.timeoutField.Size = new Size(120, 0x18);
             this.timeoutField.TabIndex = 5;
+            this.timeoutField.Enter += new EventHandler(this.field_Enter);
+            this.timeoutField.Leave += new EventHandler(this.field_Leave);
             this.timeoutField.ToggledNumericKeyPadButton = false;
             this.timeoutLabel.Font = new Font("Tahoma", 9.75f, FontStyle.Bold);
             this.timeoutLabel.ImeMode = ImeMode.NoControl;
@@ -585,6 +589,8 @@ namespace Agilent.B1500.GpibInterface.Operation
             this.postambleField.SelectionStart = 0;
             this.postambleField.Size = new Size(120, 0x18);
             this.postambleField.TabIndex = 0x17;
+            this.postambleField.Enter += new EventHandler(this.field_Enter);
+            this.postambleField.Leave += new EventHandler(this.field_Leave);
             this.successField.DrawMode = DrawMode.Normal;
             this.successField.Font = new Font("Tahoma", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.successField.Items = new object[0];
@@ -596,6 +602,8 @@ namespace Agilent.B1500.GpibInterface.Operation
             this.successField.SelectionStart = 0;
             this.successField.Size = new Size(120, 0x18);
             this.successField.TabIndex = 0x18;
+            this.successField.Enter += new EventHandler(this.field_Enter);
+            this.successField.Leave += new EventHandler(this.field_Leave);
             this.preambleField.DrawMode = DrawMode.Normal;
             this.preambleField.Font = new Font("Tahoma", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.preambleField.Items = new object[0];
@@ -607,6 +615,8 @@ namespace Agilent.B1500.GpibInterface.Operation
             this.preambleField.SelectionStart = 0;
             this.preambleField.Size = new Size(120, 0x18);
             this.preambleField.TabIndex = 0x16;
+            this.preambleField.Enter += new EventHandler(this.field_Enter);
+            this.preambleField.Leave += new EventHandler(this.field_Leave);
             this.valueField.DrawMode = DrawMode.Normal;
             this.valueField.Font = new Font("Tahoma", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.valueField.Items = new object[0];
@@ -618,6 +628,8 @@ namespace Agilent.B1500.GpibInterface.Operation
             this.valueField.SelectionStart = 0;
             this.valueField.Size = new Size(120, 0x18);
             this.valueField.TabIndex = 0x15;
+            this.valueField.Enter += new EventHandler(this.field_Enter);
+            this.valueField.Leave += new EventHandler(this.field_Leave);
             this.successLabel.Font = new Font("Tahoma", 9.75f, FontStyle.Bold);
             this.successLabel.ImeMode = ImeMode.NoControl;
             this.successLabel.Location = new Point(6, 0x52);
