@@ -244,8 +244,8 @@ namespace Agilent.B1500.GpibInterface.Operation {
 
 		/// <summary>
 		/// Pushes the edited working operation to the interface. On rejection it reports the error,
-		/// reloads the interface's accepted operation into the current slot, and rebuilds the
-		/// proxies so the UI shows the restored state.
+		/// reloads the interface's accepted operation into its slot, and rebuilds the proxies so
+		/// the UI shows the restored state.
 		/// </summary>
 		private void UI_ValueChanged(object sender, System.EventArgs args) {
 			try {
@@ -253,9 +253,12 @@ namespace Agilent.B1500.GpibInterface.Operation {
 			} catch(NlsException except) {
 				messenger.Notify(except); 
 				working = gpib.Operation; 
-				// The current UI function type is used instead of re-deriving it, so the restored
-				// operation lands in the slot the user is editing.
-				SetOperationModule(working, editorUI.CurrentFunctionType); 
+				// The current UI function type is kept while the restored operation is of its
+				// kind, so it lands in the slot the user is editing; after a refused function
+				// switch it is of another kind, and its own type is derived instead.
+				GpibFunctionType type = editorUI.CurrentFunctionType; 
+				if(GetOperationModule(type).GetType() != working.GetType()) type = GetFunctionType(working); 
+				SetOperationModule(working, type); 
 				// proxy 
 				proxy = new GpibIOSetupProxySuite(
 					gpib, 
@@ -265,7 +268,7 @@ namespace Agilent.B1500.GpibInterface.Operation {
 					queryStrOp, queryValOp);  
 				// A new proxy suite is required because the old one still wraps the rejected
 				// operation objects.
-				editorUI.SetProxy(proxy, editorUI.CurrentFunctionType); 
+				editorUI.SetProxy(proxy, type); 
 			}
 		}
 

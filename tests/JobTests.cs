@@ -261,6 +261,24 @@ namespace GpibIOSetup.Tests
                 driver.Type("preambleField", "s2");
                 Assert.Equal("s2", ((ReadOperation)driver.Operation).PrefixStringOutput);
             }
+
+            // A statement whose read names a variable the script no longer declares: going back to
+            // that read is refused, and so is the next entry, which brings back the accepted write.
+            ReadOperation stale = new ReadOperation();
+            stale.ReadStringOutput = "gone";
+            using (EditorDriver driver = new EditorDriver(stale))
+            {
+                driver.Choose("writeStrRadioButton");
+                driver.Type("addressField", "17");
+                driver.Choose("readStrRadioButton");
+                driver.Type("addressField", "5");
+
+                Assert.Equal(2, driver.Notified.Count);
+                Assert.IsType<WriteStringPane>(driver.Pane);
+                Assert.Equal("17", driver.Shown("addressField"));
+                driver.Type("addressField", "8");
+                Assert.Equal("8", ((WriteOperation)driver.Operation).InterfaceInfo.Address);
+            }
         }
 
         [Fact]
