@@ -153,15 +153,15 @@ namespace Agilent.B1500.GpibInterface.Operation
         }
 
         /// <summary>
-        /// Adds step and clamps the result. For example, count 4 with step 3 gives 7. In an
-        /// unchecked context, a sum past Int32.MaxValue wraps negative and is then clamped to 0.
+        /// Adds step and clamps the result. For example, count 4 with step 3 gives 7. The sum is
+        /// taken as a long, so one past Int32.MaxValue stays at Int32.MaxValue.
         /// </summary>
         private IQualifiedDouble IncValue(uint step)
         {
             try
             {
                 int val = this.GetIntValue();
-                val = Validate(val + (int)step);
+                val = Validate((int)Math.Min((long)val + step, MAX_COUNT));
                 this.SetIntValue(val);
                 return CreateQd(val);
             }

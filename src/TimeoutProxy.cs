@@ -213,8 +213,9 @@ namespace Agilent.B1500.GpibInterface.Operation
 
                 int resolution = GetSuitableResolution(timeout);
                 // The step is scaled by the number of wheel clicks, e.g. 3 clicks at 500 ms give
-                // 500 + 3 * 5 = 515.
-                timeout = Validate(timeout + resolution * (int)step);
+                // 500 + 3 * 5 = 515. The sum is taken as a long, so a step past the largest
+                // timeout stays at it.
+                timeout = Validate((int)System.Math.Min(timeout + (long)resolution * step, MAX_TIMEOUT));
 
                 operation.InterfaceInfo.TimeoutByVal = timeout;
                 return CreateQd(timeout);
