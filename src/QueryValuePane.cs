@@ -219,40 +219,40 @@ namespace Agilent.B1500.GpibInterface.Operation
             }
             else if (sender is TextBoxStringField)
             {
-                TextBoxStringField field2 = (TextBoxStringField) sender;
-                if (field2.Name.Equals(this.formatField.Name))
+                TextBoxStringField field = (TextBoxStringField) sender;
+                if (field.Name.Equals(this.formatField.Name))
                 {
                     this.changeMenu(this.stateList.MenuEditTextBoxSelectState, this.formatField);
                 }
             }
             else if (sender is ComboBoxStringField)
             {
-                ComboBoxStringField field3 = (ComboBoxStringField) sender;
-                if (field3.Name.Equals(this.valueField.Name))
+                ComboBoxStringField field = (ComboBoxStringField) sender;
+                if (field.Name.Equals(this.valueField.Name))
                 {
                     this.changeMenu(this.stateList.MenuEditVariousBoxSelectState, this.valueField);
                 }
-                else if (field3.Name.Equals(this.preambleField.Name))
+                else if (field.Name.Equals(this.preambleField.Name))
                 {
                     this.changeMenu(this.stateList.MenuEditVariousBoxSelectState, this.preambleField);
                 }
-                else if (field3.Name.Equals(this.successField.Name))
+                else if (field.Name.Equals(this.successField.Name))
                 {
                     this.changeMenu(this.stateList.MenuEditVariousBoxSelectState, this.successField);
                 }
-                else if (field3.Name.Equals(this.postambleField.Name))
+                else if (field.Name.Equals(this.postambleField.Name))
                 {
                     this.changeMenu(this.stateList.MenuEditVariousBoxSelectState, this.postambleField);
                 }
             }
             else if (sender is ComboBoxDescriptorField)
             {
-                ComboBoxDescriptorField field4 = (ComboBoxDescriptorField) sender;
-                if (field4.Name.Equals(this.writeTerminatorField.Name))
+                ComboBoxDescriptorField field = (ComboBoxDescriptorField) sender;
+                if (field.Name.Equals(this.writeTerminatorField.Name))
                 {
                     this.changeMenu(this.stateList.MenuEditVariousBoxSelectState, this.writeTerminatorField);
                 }
-                else if (field4.Name.Equals(this.readTerminatorField.Name))
+                else if (field.Name.Equals(this.readTerminatorField.Name))
                 {
                     this.changeMenu(this.stateList.MenuEditVariousBoxSelectState, this.readTerminatorField);
                 }
@@ -295,28 +295,28 @@ namespace Agilent.B1500.GpibInterface.Operation
             }
             else if (sender is TextBoxStringField)
             {
-                TextBoxStringField field2 = (TextBoxStringField) sender;
-                if (field2.Name.Equals(this.formatField.Name))
+                TextBoxStringField field = (TextBoxStringField) sender;
+                if (field.Name.Equals(this.formatField.Name))
                 {
                     this.changeMenu(this.stateList.MenuEditInitState, this.formatField);
                 }
             }
             else if (sender is ComboBoxStringField)
             {
-                ComboBoxStringField field3 = (ComboBoxStringField) sender;
-                if (field3.Name.Equals(this.valueField.Name))
+                ComboBoxStringField field = (ComboBoxStringField) sender;
+                if (field.Name.Equals(this.valueField.Name))
                 {
                     this.changeMenu(this.stateList.MenuEditInitState, this.valueField);
                 }
-                else if (field3.Name.Equals(this.preambleField.Name))
+                else if (field.Name.Equals(this.preambleField.Name))
                 {
                     this.changeMenu(this.stateList.MenuEditInitState, this.preambleField);
                 }
-                else if (field3.Name.Equals(this.successField.Name))
+                else if (field.Name.Equals(this.successField.Name))
                 {
                     this.changeMenu(this.stateList.MenuEditInitState, this.successField);
                 }
-                else if (field3.Name.Equals(this.postambleField.Name))
+                else if (field.Name.Equals(this.postambleField.Name))
                 {
                     this.changeMenu(this.stateList.MenuEditInitState, this.postambleField);
                 }
@@ -325,12 +325,12 @@ namespace Agilent.B1500.GpibInterface.Operation
             // earlier branches have not matched.
             if (sender is ComboBoxDescriptorField)
             {
-                ComboBoxDescriptorField field4 = (ComboBoxDescriptorField) sender;
-                if (field4.Name.Equals(this.writeTerminatorField.Name))
+                ComboBoxDescriptorField field = (ComboBoxDescriptorField) sender;
+                if (field.Name.Equals(this.writeTerminatorField.Name))
                 {
                     this.changeMenu(this.stateList.MenuEditInitState, this.writeTerminatorField);
                 }
-                else if (field4.Name.Equals(this.readTerminatorField.Name))
+                else if (field.Name.Equals(this.readTerminatorField.Name))
                 {
                     this.changeMenu(this.stateList.MenuEditInitState, this.readTerminatorField);
                 }
