@@ -188,8 +188,8 @@ namespace Agilent.B1500.GpibInterface.Operation
                 new ExtendedNumericProxy.DecrementMethod(obj.DecValue),
                 new NumericProxy.SetScriptMethod(obj.SetScript),
                 new NumericProxy.GetScriptMethod(obj.GetScript),
-                (NumericProxy.EnumeratingMethod)null,   // Enumerate
-                (NumericProxy.GettingUnitMethod)null);  // GetUnits
+                null,   // Enumerate
+                null);  // GetUnits
         }
     }
 }

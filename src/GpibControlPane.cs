@@ -192,13 +192,12 @@ namespace Agilent.B1500.GpibInterface.Operation
 		}
 
 		/// <summary>
-		/// The casts require both coordinators to implement IKeypadCoordinator, or an
-		/// InvalidCastException is thrown.
+		/// Both numeric fields take the keypad.
 		/// </summary>
 		public void SetKeypad(NumericKeyPad keypad)
 		{
-			((IKeypadCoordinator) addressField.Coordinator).SetKeypad(keypad);
-			((IKeypadCoordinator) timeoutField.Coordinator).SetKeypad(keypad);
+			addressField.Coordinator.SetKeypad(keypad);
+			timeoutField.Coordinator.SetKeypad(keypad);
 		}
 		#endregion
 

@@ -77,8 +77,8 @@ namespace Agilent.B1500.GpibInterface.Operation
             return new DescriptorProxy(
                 new DescriptorProxy.SetValueMethod(obj.SetTerminator),
                 new DescriptorProxy.GetValueMethod(obj.GetTerminator),
-                (DescriptorProxy.SetScriptMethod)null,   // SetScript
-                (DescriptorProxy.GetScriptMethod)null,   // GetScript
+                null,   // SetScript
+                null,   // GetScript
                 new DescriptorProxy.EnumeratingMethod(obj.EnumTerminator));
         }
     }

@@ -172,13 +172,12 @@ namespace Agilent.B1500.GpibInterface.Operation {
 		#endregion
 		#region INumericKeyPadUser メンバ
 		/// <summary>
-		/// Only the address and timeout fields are cast to IKeypadCoordinator; the cast throws
-		/// InvalidCastException if either coordinator does not implement it.
+		/// Only the address and timeout fields take the keypad.
 		/// </summary>
 		public void SetKeypad(NumericKeyPad keypad)
 		{
-			((IKeypadCoordinator)this.addressField.Coordinator).SetKeypad(keypad);
-			((IKeypadCoordinator)this.timeoutField.Coordinator).SetKeypad(keypad);
+			this.addressField.Coordinator.SetKeypad(keypad);
+			this.timeoutField.Coordinator.SetKeypad(keypad);
 		}
 		#endregion
 

@@ -124,8 +124,8 @@ namespace Agilent.B1500.GpibInterface.Operation
         /// <seealso cref="IMessaging"/>
         public void SetKeypad(NumericKeyPad keypad)
         {
-            ((IKeypadCoordinator)(addressField.Coordinator)).SetKeypad(keypad);
-            ((IKeypadCoordinator)(timeoutField.Coordinator)).SetKeypad(keypad);
+            addressField.Coordinator.SetKeypad(keypad);
+            timeoutField.Coordinator.SetKeypad(keypad);
         }
 
         /// <summary>

@@ -83,9 +83,7 @@ namespace Agilent.B1500.GpibInterface.Operation
         }
 
         /// <summary>
-        /// A null suite leaves every field on its previous proxy. Each cast assumes the ReadString
-        /// member implements the proxy interface its field expects; a mismatch throws
-        /// InvalidCastException and leaves the fields assigned before it already changed.
+        /// A null suite leaves every field on its previous proxy.
         /// </summary>
         public void SetProxy(GpibIOSetupProxySuite proxySuite)
         {
@@ -93,19 +91,19 @@ namespace Agilent.B1500.GpibInterface.Operation
                 return;
 
             this.addressField.Coordinator.Proxy =
-                (INumericProxy)proxySuite.ReadString.Address;
+                proxySuite.ReadString.Address;
             this.timeoutField.Coordinator.Proxy =
-                (INumericProxy)proxySuite.ReadString.Timeout;
+                proxySuite.ReadString.Timeout;
             this.stringField.Coordinator.Proxy =
-                (IStringProxy)proxySuite.ReadString.StringValue;
+                proxySuite.ReadString.StringValue;
             this.readLengthField.Coordinator.Proxy =
-                (INumericProxy)proxySuite.ReadString.ReadLength;
+                proxySuite.ReadString.ReadLength;
             this.actuallyReadField.Coordinator.Proxy =
-                (IStringProxy)proxySuite.ReadString.ReadActually;
+                proxySuite.ReadString.ReadActually;
             this.terminatorField.Coordinator.Proxy =
-                (IDescriptorProxy)proxySuite.ReadString.Terminator;
+                proxySuite.ReadString.Terminator;
             this.terminatedField.Coordinator.Proxy =
-                (IStringProxy)proxySuite.ReadString.Terminated;
+                proxySuite.ReadString.Terminated;
         }
 
         #region IEditorUI members
@@ -183,14 +181,13 @@ namespace Agilent.B1500.GpibInterface.Operation
         #region IUpdateNumericKeyPad members
 
         /// <summary>
-        /// Only the three numeric text boxes take the keypad; the combo box fields are left out and
-        /// are cast to IKeypadCoordinator nowhere.
+        /// Only the three numeric text boxes take the keypad; the combo box fields are left out.
         /// </summary>
         public void SetKeypad(NumericKeyPad keypad)
         {
-            ((IKeypadCoordinator)this.addressField.Coordinator).SetKeypad(keypad);
-            ((IKeypadCoordinator)this.timeoutField.Coordinator).SetKeypad(keypad);
-            ((IKeypadCoordinator)this.readLengthField.Coordinator).SetKeypad(keypad);
+            this.addressField.Coordinator.SetKeypad(keypad);
+            this.timeoutField.Coordinator.SetKeypad(keypad);
+            this.readLengthField.Coordinator.SetKeypad(keypad);
 
         }
 

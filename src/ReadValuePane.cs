@@ -151,12 +151,11 @@ namespace Agilent.B1500.GpibInterface.Operation
 		#region //////////// IKeypadUser Members ////////////
 
 		/// <summary>
-		/// Only the two numeric fields take the keypad. The casts assume their coordinators
-		/// implement IKeypadCoordinator and throw if they do not.
+		/// Only the two numeric fields take the keypad.
 		/// </summary>
 		public void SetKeypad(NumericKeyPad keypad) {
-			((IKeypadCoordinator)this.addressField.Coordinator).SetKeypad(keypad);
-			((IKeypadCoordinator)this.timeoutField.Coordinator).SetKeypad(keypad);
+			this.addressField.Coordinator.SetKeypad(keypad);
+			this.timeoutField.Coordinator.SetKeypad(keypad);
 		}
 
 		#endregion

@@ -139,7 +139,7 @@ namespace Agilent.B1500.GpibInterface.Operation {
 		//              Methods for number keypad
 		//                                                                             <32240>
 		public void SetKeypad( NumericKeyPad keypad ) {
-			( ( IKeypadCoordinator )this.addressField.Coordinator ).SetKeypad( keypad );
+			this.addressField.Coordinator.SetKeypad( keypad );
 		} // public void SetKeypad
 		//
 

@@ -183,11 +183,11 @@ namespace Agilent.B1500.GpibInterface.Operation
 		/// </summary>
 		/// <param name="keypad"> number keypad 10 </param>
 		public void SetKeypad(NumericKeyPad keypad) {
-			((IKeypadCoordinator)(addressField.Coordinator)).SetKeypad(keypad);
-			((IKeypadCoordinator)(value1Field.Coordinator)).SetKeypad(keypad);
-			((IKeypadCoordinator)(value2Field.Coordinator)).SetKeypad(keypad);
-			((IKeypadCoordinator)(value3Field.Coordinator)).SetKeypad(keypad);
-			((IKeypadCoordinator)(value4Field.Coordinator)).SetKeypad(keypad);
+			addressField.Coordinator.SetKeypad(keypad);
+			value1Field.Coordinator.SetKeypad(keypad);
+			value2Field.Coordinator.SetKeypad(keypad);
+			value3Field.Coordinator.SetKeypad(keypad);
+			value4Field.Coordinator.SetKeypad(keypad);
 		}
 
 		/// <summary>

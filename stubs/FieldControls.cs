@@ -24,14 +24,6 @@ namespace Agilent.B1500.GuiModels
     }
 
     /// <summary>
-    /// A coordinator whose field can open the numeric keypad.
-    /// </summary>
-    public interface IKeypadCoordinator
-    {
-        void SetKeypad(NumericKeyPad keypad);
-    }
-
-    /// <summary>
     /// The coordinator of one field, holding the proxy of its kind.
     /// </summary>
     public class FieldCoordinator<TProxy> : ITextFieldCoordinator where TProxy : class
@@ -109,7 +101,7 @@ namespace Agilent.B1500.GuiModels
         }
     }
 
-    public class NumericFieldCoordinator : FieldCoordinator<INumericProxy>, IKeypadCoordinator
+    public class NumericFieldCoordinator : FieldCoordinator<INumericProxy>
     {
         internal NumericFieldCoordinator(Control field, Action show)
             : base(field, show)
