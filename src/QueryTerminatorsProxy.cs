@@ -39,9 +39,8 @@ namespace Agilent.B1500.GpibInterface.Operation
 
         private IDescriptor GetTerminator()
         {
-            terminators.Find(operation.WriteTerminator);
             // The isWrite flag fixed at construction decides whether the write or the read
-            // terminator is reported; the Find on the line above has no effect on the result.
+            // terminator is reported.
             return terminators.Find(isWrite ? operation.WriteTerminator : operation.ReadTerminator);
         }
 

@@ -83,15 +83,13 @@ namespace Agilent.B1500.GpibInterface.Operation
             var instance = new ReadPostfixOutProxy(argOperation, argGpib);
             // The two null arguments leave those StringProxy slots unset; only set, get and the
             // choice list are supplied.
-            StringProxy enumInstance = new StringProxy(instance.SetValue, instance.GetValue, null, null, instance.EnumValue);
-            return enumInstance;
+            return new StringProxy(instance.SetValue, instance.GetValue, null, null, instance.EnumValue);
         }
 
         internal static StringProxy Create(QueryOperation argOperation, IGpibInterface argGpib)
         {
             var instance = new ReadPostfixOutProxy(argOperation, argGpib);
-            StringProxy enumInstance = new StringProxy(instance.SetValue, instance.GetValue, null, null, instance.EnumValue);
-            return enumInstance;
+            return new StringProxy(instance.SetValue, instance.GetValue, null, null, instance.EnumValue);
         }
     }
 }

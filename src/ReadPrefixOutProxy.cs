@@ -83,15 +83,13 @@ namespace Agilent.B1500.GpibInterface.Operation
             var instance = new ReadPrefixOutProxy(argOperation, argGpib);
             // The null arguments leave those StringProxy slots unset; only set, get and the choice
             // list are wired.
-            StringProxy enumInstance = new StringProxy(instance.SetValue, instance.GetValue, null, null, instance.EnumValue);
-            return enumInstance;
+            return new StringProxy(instance.SetValue, instance.GetValue, null, null, instance.EnumValue);
         }
 
         internal static StringProxy Create(QueryOperation argOperation, IGpibInterface argGpib)
         {
             var instance = new ReadPrefixOutProxy(argOperation, argGpib);
-            StringProxy enumInstance = new StringProxy(instance.SetValue, instance.GetValue, null, null, instance.EnumValue);
-            return enumInstance;
+            return new StringProxy(instance.SetValue, instance.GetValue, null, null, instance.EnumValue);
         }
     }
 }

@@ -51,8 +51,7 @@ namespace Agilent.B1500.GpibInterface.Operation
         internal static StringProxy Create(ReadStatusByteOperation argOperation, IGpibInterface argGpib)
         {
             var instance = new ReadStbOutProxy(argOperation, argGpib);
-            StringProxy enumInstance = new StringProxy(instance.SetValue, instance.GetValue, null, null, instance.EnumValue);
-            return enumInstance;
+            return new StringProxy(instance.SetValue, instance.GetValue, null, null, instance.EnumValue);
         }
     }
 }

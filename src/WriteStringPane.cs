@@ -28,13 +28,12 @@ namespace Agilent.B1500.GpibInterface.Operation {
 
 			//              Register FieldValueChanged as an event handler for TextFieldCoordinators' ValueChanged events
 			//                                                                             <30788>
-			ITextFieldCoordinator[] argFields = new ITextFieldCoordinator[3];
+			this.fields = new ITextFieldCoordinator[3];
 			// The order of this array fixes which field gets the itemizer and messenger first. All
 			// three coordinators must exist here, so InitializeComponent has to run before this.
-			argFields[0] = this.addressField.Coordinator;
-			argFields[1] = this.terminatorField.Coordinator;
-			argFields[2] = this.stringField.Coordinator;
-			this.fields = argFields;
+			this.fields[0] = this.addressField.Coordinator;
+			this.fields[1] = this.terminatorField.Coordinator;
+			this.fields[2] = this.stringField.Coordinator;
 
 			// Each field's change is forwarded through FieldValueChanged, so listeners subscribe
 			// once to the pane instead of to every field.
