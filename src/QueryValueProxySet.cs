@@ -20,9 +20,9 @@ namespace Agilent.B1500.GpibInterface.Operation
 		private NumericProxy value2 = null;
 		private NumericProxy value3 = null;
 		private NumericProxy value4 = null;
-		private DescriptorProxy writeterminator = null;
+		private DescriptorProxy writeTerminator = null;
 		private StringProxy readVal = null;
-		private DescriptorProxy readterminator = null;
+		private DescriptorProxy readTerminator = null;
 		private StringProxy prefix = null;
 		private StringProxy postfix = null;
 		private StringProxy successCode = null;
@@ -140,11 +140,11 @@ namespace Agilent.B1500.GpibInterface.Operation
 		{
 			get
 			{
-				if (writeterminator == null)
+				if (writeTerminator == null)
 				{
-					writeterminator = QueryTerminatorsProxy.Create(operation, true);
+					writeTerminator = QueryTerminatorsProxy.Create(operation, true);
 				}
-				return writeterminator;
+				return writeTerminator;
 			}
 		}
 
@@ -164,11 +164,11 @@ namespace Agilent.B1500.GpibInterface.Operation
 		{
 			get
 			{
-				if (readterminator == null)
+				if (readTerminator == null)
 				{
-					readterminator = QueryTerminatorsProxy.Create(operation, false);
+					readTerminator = QueryTerminatorsProxy.Create(operation, false);
 				}
-				return readterminator;
+				return readTerminator;
 			}
 		}
 
